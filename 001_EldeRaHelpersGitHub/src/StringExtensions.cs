@@ -1,0 +1,20 @@
+namespace EldeRa.Helpers.GitHub;
+
+public static class StringExtensions
+{
+    private static readonly char[] Separator = [',', ' ', '\n', '\r'];
+
+    /// <summary>
+    /// Only the first leading '[' runs and trailing ']' runs are stripped. "[a, b\nc]" gives
+    /// ["a","b","c"]; "[]" gives an empty array.
+    /// </summary>
+    public static string[] SplitArray(this string source)
+    {
+        return source
+            .AsSpan()
+            .TrimStart('[')
+            .TrimEnd(']')
+            .ToString()
+            .Split(Separator, StringSplitOptions.RemoveEmptyEntries);
+    }
+}
