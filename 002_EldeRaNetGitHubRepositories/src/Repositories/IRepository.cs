@@ -1,0 +1,3 @@
+namespace EldeRa.Repositories;
+
+public interface IRepository<T> where T : IAggregateRoot;
