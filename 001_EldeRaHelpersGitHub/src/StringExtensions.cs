@@ -5,7 +5,7 @@ public static class StringExtensions
     private static readonly char[] Separator = [',', ' ', '\n', '\r'];
 
     /// <summary>
-    /// Only the first leading '[' runs and trailing ']' runs are stripped. "[a, b\nc]" gives
+    /// Every leading '[' and trailing ']' is stripped. "[a, b\nc]" gives
     /// ["a","b","c"]; "[]" gives an empty array.
     /// </summary>
     public static string[] SplitArray(this string source)
